@@ -13,7 +13,7 @@ public class Destroy : MonoBehaviour
 	public void OnTriggerEnter (Collider other)
 	{
 		// Only objects tagged Player hide the target; any other collider is ignored.
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			trash.SetActive(false);
 		}

@@ -15,9 +15,9 @@ public class Destroy1 : MonoBehaviour
 	{
 		// The trigger collider is switched off first so a second entry during the wait cannot
 		// start another countdown.
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			// The target stays visible for four seconds after the player enters.
 			yield return new WaitForSeconds(4);
 			trash.SetActive(false);

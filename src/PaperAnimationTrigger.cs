@@ -14,14 +14,14 @@ public class PaperAnimationTrigger : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			// Update sees the flag on the next frame, plays the animation and clears it.
 			entertrigger = true;
 			// The collider stays on for one more second, so entering again in that time plays the
 			// animation again.
 			yield return new WaitForSeconds(1);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 		}
 	}
 	public void Update ()

@@ -11,6 +11,6 @@ public class ScrollUV : MonoBehaviour
 		// texture's wrap mode decides whether this repeats.
 		var offset_x  = Time.time * scrollSpeed_X;
 		var offset_y  = Time.time * scrollSpeed_Y;
-		( (Component)this).renderer.material.mainTextureOffset = new Vector2(offset_x,offset_y);
+		renderer.material.mainTextureOffset = new Vector2(offset_x,offset_y);
 	}
 }

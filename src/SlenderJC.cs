@@ -17,9 +17,9 @@ public class SlenderJC : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			this.text.SetActive(true);
 			slender.SetActive(true);
 			// Both show for one second; then the text is hidden and the figure is destroyed, not

@@ -111,10 +111,10 @@ public class Level1Trigger : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			this.text1.SetActive(true);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			// The text stays on screen for 0.6 seconds before lv1 loads and replaces this scene.
 			yield return new WaitForSeconds(0.6f);
 			Application.LoadLevel("lv1");
@@ -143,10 +143,10 @@ public class Level3Trigger : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			this.text1.SetActive(true);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			// The shorter 0.3 second delay shows the text only briefly before lv3 loads.
 			yield return new WaitForSeconds(0.3f);
 			Application.LoadLevel("lv3");
@@ -164,9 +164,9 @@ public class ExitTrigger : MonoBehaviour
 	}
 	public void OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			Application.LoadLevel("exit");
 		}
 	}

@@ -26,9 +26,9 @@ public class PowerPoint : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			// The slides show one after another: three for six seconds each and the fourth for
 			// three, so the fifth appears after 21 seconds and stays visible.
 			first.SetActive(true);

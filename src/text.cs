@@ -14,11 +14,11 @@ public class dialouges4 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			// talk3 stays active after the text hides; only text1 is timed.
 			talk3.SetActive(true);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			this.text1.SetActive(true);
 			yield return new WaitForSeconds(3);
 			this.text1.SetActive(false);
@@ -44,13 +44,13 @@ public class dialouges5 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			// The key and robe appear together with the dialogue and are never hidden again here.
 			talk3.SetActive(true);
 			Key.SetActive(true);
 			robe.SetActive(true);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			this.text1.SetActive(true);
 			// The text disappears after three seconds, while the other objects stay.
 			yield return new WaitForSeconds(3);
@@ -78,13 +78,13 @@ public class dialouges8 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).audio.Play();
+			audio.Play();
 			// obj is hidden on entry; obj2 only appears three seconds later, together with text2.
 			obj.SetActive(false);
 			talk2.SetActive(true);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			this.text1.SetActive(true);
 			yield return new WaitForSeconds(3);
 			// text2 comes in as text1 leaves, so the two lines run for three seconds each.
@@ -122,14 +122,14 @@ public class FlashDialogue : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).audio.Play();
+			audio.Play();
 			// Enables the next trigger in the chain.
 			talk1.collider.enabled= true;
 			obj.SetActive(false);
 			flash1.SetActive(true);
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			flash2.SetActive(false);
 			this.text1.SetActive(true);
 			yield return new WaitForSeconds(3);

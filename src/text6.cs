@@ -12,11 +12,11 @@ public class sound : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).audio.Play();
+			audio.Play();
 			yield return new WaitForSeconds(1.6f);
-			( (Component)this).audio.Stop();
+			audio.Stop();
 		}
 	}
 }
@@ -31,11 +31,11 @@ public class sound1 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			// Starts playback 1.6 seconds after entry, and on every entry.
 			yield return new WaitForSeconds(1.6f);
-			( (Component)this).audio.Play();
+			audio.Play();
 		}
 	}
 }
@@ -50,10 +50,10 @@ public class sound2 : MonoBehaviour
 	}
 	public void OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
-			( (Component)this).audio.Play();
+			collider.enabled = false;
+			audio.Play();
 		}
 	}
 }
@@ -68,11 +68,11 @@ public class sound3 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
 			// One second delay before playback; it repeats on later entries.
 			yield return new WaitForSeconds(1);
-			( (Component)this).audio.Play();
+			audio.Play();
 		}
 	}
 }
@@ -87,12 +87,12 @@ public class sound4 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).audio.Play();
+			audio.Play();
 			// Plays for 2.5 seconds and then stops.
 			yield return new WaitForSeconds(2.5f);
-			( (Component)this).audio.Stop();
+			audio.Stop();
 		}
 	}
 }
@@ -104,7 +104,7 @@ public class sound5 : MonoBehaviour
 	/// </summary>
 	public void Start ()
 	{
-		( (Component)this).audio.Play();
+		audio.Play();
 	}
 	public void Update ()
 	{

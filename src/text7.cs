@@ -14,9 +14,9 @@ public class text : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			this.text1.SetActive(true);
 			yield return new WaitForSeconds(3);
 			this.text1.SetActive(false);
@@ -36,9 +36,9 @@ public class text1 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			// Waits 0.6 seconds, then shows the dialogue for 1.6 seconds.
 			yield return new WaitForSeconds(0.6f);
 			Dialogue.SetActive(true);
@@ -60,9 +60,9 @@ public class text2 : MonoBehaviour
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
 	{
-		if (( (Component)other).gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player")
 		{
-			( (Component)this).collider.enabled= false;
+			collider.enabled = false;
 			this.text1.SetActive(true);
 			yield return new WaitForSeconds(6);
 			this.text1.SetActive(false);
