@@ -26,8 +26,7 @@ public class PaperAnimationTrigger : MonoBehaviour
 	}
 	public void Update ()
 	{
-		var triggered  = true;
-		if (this.entertrigger == triggered)
+		if (entertrigger)
 		{
 			// The clip name must match a clip on the paper object's Animation component.
 			paper.animation.Play(this.paperanimation);

@@ -13,10 +13,9 @@ public class QuitOrFollowButton : MonoBehaviour
 	}
 	public void OnMouseUp ()
 	{
-		var quit  = true;
 		// When isQuit is set, Application.Quit ends the game, which does nothing inside the
 		// editor; otherwise the scene following is loaded.
-		if (this.isQuit == quit)
+		if (isQuit)
 		{
 			Application.Quit();
 		}
@@ -53,9 +52,8 @@ public class LoreButton : MonoBehaviour
 	}
 	public void OnMouseUp ()
 	{
-		var quit  = true;
 		// Same pattern as the quit button, but the non-quit branch loads scene lore.
-		if (this.isQuit == quit)
+		if (isQuit)
 		{
 			Application.Quit();
 		}
@@ -83,8 +81,7 @@ public class LoreButtonAlt : MonoBehaviour
 	}
 	public void OnMouseUp ()
 	{
-		var quit  = true;
-		if (this.isQuit == quit)
+		if (isQuit)
 		{
 			Application.Quit();
 		}
@@ -104,7 +101,7 @@ public class Level1Trigger : MonoBehaviour
 	public void Start ()
 	{
 		// The text is hidden on start so that it only appears when the player reaches the trigger.
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 	}
 	public void Update ()
 	{
@@ -136,7 +133,7 @@ public class Level3Trigger : MonoBehaviour
 	public GameObject text1;
 	public void Start ()
 	{
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 	}
 	public void Update ()
 	{
@@ -194,8 +191,7 @@ public class CreditButton : MonoBehaviour
 	public void OnMouseUp ()
 	{
 		// Quits when isQuit is set and otherwise opens the credit scene.
-		var quit  = true;
-		if (this.isQuit == quit)
+		if (isQuit)
 		{
 			Application.Quit();
 		}

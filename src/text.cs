@@ -9,7 +9,7 @@ public class dialouges4 : MonoBehaviour
 	public void Start ()
 	{
 		// Text and speaker are hidden until the trigger fires.
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 		talk3.SetActive(false);
 	}
 	public IEnumerator OnTriggerEnter (Collider other)
@@ -37,7 +37,7 @@ public class dialouges5 : MonoBehaviour
 	public GameObject Key;
 	public void Start ()
 	{
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 		talk3.SetActive(false);
 		Key.SetActive(false);
 		robe.SetActive(false);
@@ -71,8 +71,8 @@ public class dialouges8 : MonoBehaviour
 	public GameObject obj2;
 	public void Start ()
 	{
-		this.text1.SetActive(false);;
-		this.text2.SetActive(false);;
+		this.text1.SetActive(false);
+		this.text2.SetActive(false);
 		talk2.SetActive(false);
 		obj2.SetActive(false);
 	}
@@ -115,7 +115,7 @@ public class FlashDialogue : MonoBehaviour
 		flash2.SetActive(true);
 		obj.SetActive(true);
 		obj2.SetActive(false);
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 		// talk1's collider is off at the start, so that trigger only works after this one has
 		// fired.
 		talk1.collider.enabled= false;

@@ -7,7 +7,7 @@ public class text : MonoBehaviour
 	public GameObject text1;
 	public void Start ()
 	{
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 	}
 	public void Update ()
 	{
@@ -53,7 +53,7 @@ public class text2 : MonoBehaviour
 	public GameObject text1;
 	public void Start ()
 	{
-		this.text1.SetActive(false);;
+		this.text1.SetActive(false);
 	}
 	public void Update ()
 	{
